@@ -82,6 +82,8 @@ namespace gameLib
             bool returnval=false;
         Point[] circlenodes;
         circlenodes= new Point [nodesn];    
+        for (int i = 0; i < nodesn; i++)
+            circlenodes[i] = new Point((int)(center.X + radious * Math.Cos(2 * Math.PI * i / nodesn)), (int)(center.Y + radious * Math.Sin(2 * Math.PI * i / nodesn)));
          foreach(Point p in circlenodes)
          {
              returnval = reccoll(p.X,p.Y,2,2,xrec,yrec,Width,Height);

@@ -50,5 +50,13 @@ namespace gameLib.Tests
             Assert.True(gmLib.reccoll(0, 0, 10, 10, 5, 5, 10, 10));
             Assert.False(gmLib.reccoll(0, 0, 10, 10, 10, 0, 10, 10));
         }
+
+        [Fact]
+        public void rectspherecoll_tests_the_circle_nodes()
+        {
+            Assert.False(gmLib.rectspherecoll(100, 100, 10, 0, 0, 1, 1, 8));
+            Assert.True(gmLib.rectspherecoll(100, 100, 10, 118, 108, 5, 5, 8));
+            Assert.False(gmLib.rectspherecoll(100, 100, 10, 125, 108, 5, 5, 8));
+        }
     }
 }
