@@ -40,7 +40,7 @@ namespace gameLib
         {
             // http://en.wikipedia.org/wiki/Distance#Distance_in_Euclidean_space
             float returnvalue;
-            returnvalue = (float)(Math.Sqrt((x2 / 2 - x1 / 2) * (x2 / 2 - x1 / 2) + (y2 / 2 - y1 / 2) * (y2 / 2 - y1 / 2)));
+            returnvalue = (float)(Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1)));
             return returnvalue;
         }
         public static Point scroll(int positionx, int positiony)
@@ -73,7 +73,7 @@ namespace gameLib
         public static bool spherecoll(int x1, int y1, int radious1, int x2, int y2, int radious2)
         {
             bool coll;
-            coll = distance(x1, y1, x2, y2) < radious1 && distance(x2, y2, x1, y1) < radious2;
+            coll = distance(x1, y1, x2, y2) < radious1 + radious2;
             return coll;
         }
         public static bool rectspherecoll(int xs, int ys, int radious,int xrec,int yrec,int Width,int Height,int nodesn)

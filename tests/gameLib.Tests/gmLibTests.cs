@@ -58,5 +58,20 @@ namespace gameLib.Tests
             Assert.True(gmLib.rectspherecoll(100, 100, 10, 118, 108, 5, 5, 8));
             Assert.False(gmLib.rectspherecoll(100, 100, 10, 125, 108, 5, 5, 8));
         }
+
+        [Fact]
+        public void distance_is_euclidean()
+        {
+            Assert.Equal(5f, gmLib.distance(0, 0, 3, 4));
+            Assert.Equal(1f, gmLib.distance(0, 0, 1, 0));
+        }
+
+        [Fact]
+        public void spherecoll_against_sum_of_radii()
+        {
+            Assert.True(gmLib.spherecoll(0, 0, 10, 15, 0, 10));
+            Assert.True(gmLib.spherecoll(0, 0, 20, 25, 0, 10));
+            Assert.False(gmLib.spherecoll(0, 0, 10, 25, 0, 10));
+        }
     }
 }
