@@ -106,7 +106,7 @@ namespace gameLib
         public static int centertext(int stringwidth)
         {
             int returns;
-            returns = (Width/2) - ((Width - stringwidth) / 2);
+            returns = (Width/2) - (stringwidth / 2);
             return returns;
         }
     }

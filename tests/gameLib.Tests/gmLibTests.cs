@@ -73,5 +73,12 @@ namespace gameLib.Tests
             Assert.True(gmLib.spherecoll(0, 0, 20, 25, 0, 10));
             Assert.False(gmLib.spherecoll(0, 0, 10, 25, 0, 10));
         }
+
+        [Fact]
+        public void centertext_centres_on_screen()
+        {
+            Assert.Equal(350, gmLib.centertext(100));
+            Assert.Equal(0, gmLib.centertext(800));
+        }
     }
 }
