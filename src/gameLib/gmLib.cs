@@ -5,12 +5,12 @@ namespace gameLib
 {
     public class gmLib
     {
-        public static int centerscrollx = (int)(0);
-        public static int centerscrolly = (int)(0);
-        public static int Width = (int)(0);
-        public static int Height = (int)(0);
+        public static int centerscrollx = 0;
+        public static int centerscrolly = 0;
+        public static int Width = 0;
+        public static int Height = 0;
         
-        public static float Zoom = (float)(1);
+        public static float Zoom = 1;
 
         public static void setscrollcenter(int centerx, int centery)
         {
@@ -30,8 +30,8 @@ namespace gameLib
         public static float[] Flerp(float ox, float oy, float ax, float ay, float amount)
         {
             float[] f=new float[2];
-            f[0] = (float)(ox + (ax - ox) * amount);
-            f[1] = (float)(oy + (ay - oy) * amount);
+            f[0] = ox + (ax - ox) * amount;
+            f[1] = oy + (ay - oy) * amount;
             return f;
         }
 
